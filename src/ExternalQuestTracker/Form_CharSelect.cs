@@ -335,10 +335,10 @@ namespace ExternalQuestTracker
             string cPDBfilepath = this.basicCP[this.listBox_Charlist.SelectedIndex].CPDBfilepath;
             string[] array = cPDBfilepath.Split(new char[]
 			{
-				'\\'
+				'\\', '/'
 			});
-            // Only the last segment after a backslash is stored, e.g. "...\CPDB\Foo.xml" gives
-            // "Foo.xml".
+            // Only the last segment after a backslash or slash is stored, e.g. "...\CPDB\Foo.xml"
+            // or Mono's "...\CPDB\/Foo.xml" gives "Foo.xml".
             string currentCPDBfilename = array[array.Length - 1];
             Ruler.gatt.currentCPDBfilename = currentCPDBfilename;
             LogIO.accessCPDB.readBasicCP(Ruler.gatt.currentCPDBfilename);

@@ -2,8 +2,6 @@ using System;
 
 using System.IO;
 using System.Text;
-using Interop;
-using supportClasses.charactername;
 
 using ExternalQuestTracker;
 using System.Windows.Forms;
@@ -56,6 +54,8 @@ namespace LogIO
             // FileShare.ReadWrite lets the game keep writing the log while it is read here.
             LogFS = new FileStream(Ruler.gatt.currentLogfilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             LogSR = new StreamReader(LogFS, Encoding.UTF8);
+            // LogIOMain has already handled every line in the file, so watching starts at its end.
+            LogFS.Seek(0, SeekOrigin.End);
         }
 
         internal static void closeLogFile()
@@ -186,9 +186,8 @@ namespace LogIO
                                 // "Failed: is 7letters.
                                 string alertFailRemoved = buff.Remove(0, 8);
                                 string[] failDBresult = treatQuest.searchQDBbyUnclearQName(alertFailRemoved);
-                                // Only null is checked here; an empty first entry goes on to the
-                                // split, unlike in LogIOsecond.
-                                if (failDBresult == null) continue;
+                                // An empty first entry means the QDB does not know the quest.
+                                if (failDBresult == null || string.IsNullOrEmpty(failDBresult[0])) continue;
 
                                 string[] separator = { "#" };
                                 // raw[0] and raw[1] are passed as QName and location, so the entry

@@ -162,6 +162,7 @@ namespace LogIO
                 }
             }
 
+            XPathNavigator matchedLocation = myNavi.Clone();
             if (!LocationFlag)
             {
                 myNavi.MoveToParent();//back to "/Charactor"
@@ -169,7 +170,7 @@ namespace LogIO
                 // below always finds this chain.
                 myNavi.AppendChild("<Location id=\"" + QLocationid + "\"><QuestArc></QuestArc></Location>");
                 myNavi.MoveToFirstChild(); // Location
-                myNavi.MoveToNext("Location", "");//latest location
+                while (myNavi.MoveToNext("Location", "")) { } //latest location
                 myNavi.MoveToFirstChild();//questarc
                 myNavi.AppendChild("<ChainName>" + ChainNameFromQDB + "</ChainName>");
                 myNavi.AppendChild("<JChainName>" + JChainNameFromQDB + "</JChainName>");
@@ -212,8 +213,10 @@ namespace LogIO
             }
             else
             {
+                myNavi = matchedLocation.SelectSingleNode("QuestArc/ChainName");
                 myNavi.MoveToParent();  //comes back to the subling base
-                // Moves to the last QuestArc so the new arc is inserted after all existing ones.
+                // Moves to the matched Location's last QuestArc so the new arc is inserted after
+                // all its existing ones.
                 do { } while (myNavi.MoveToNext());
                 myNavi.InsertElementAfter(myNavi.Prefix, "QuestArc", "", "");
                 myNavi.MoveToNext("QuestArc", "");
@@ -757,13 +760,14 @@ namespace LogIO
                     break;
                 }
             }
+            XPathNavigator matchedLocation = myNavi.Clone();
             if (!LocationFlag)
             {
                 myNavi.MoveToParent();//back to "/Charactor"
                 
                 myNavi.AppendChild("<Location id=\"" + QLocationid + "\"><QuestArc></QuestArc></Location>");
                 myNavi.MoveToFirstChild(); // Location
-                myNavi.MoveToNext("Location", "");//latest location
+                while (myNavi.MoveToNext("Location", "")) { } //latest location
                 myNavi.MoveToFirstChild();//questarc
                 myNavi.AppendChild("<ChainName>" + ChainNameFromQDB + "</ChainName>");
                 myNavi.AppendChild("<JChainName>" + JChainNameFromQDB + "</JChainName>");
@@ -803,6 +807,7 @@ namespace LogIO
             }
             else
             {
+                myNavi = matchedLocation.SelectSingleNode("QuestArc/ChainName");
                 myNavi.MoveToParent();  //comes back to the subling base
                 do { } while (myNavi.MoveToNext());
                 myNavi.InsertElementAfter(myNavi.Prefix, "QuestArc", "", "");

@@ -80,8 +80,8 @@ namespace LogIO
         }
 
         /// <summary>
-        /// Like searchQDBbyLine but matches by location id and quest name. If any file returns
-        /// null, the whole search returns null, even when earlier files matched.
+        /// Like searchQDBbyLine but matches by location id and quest name. A file that lacks the
+        /// location (null) is passed over.
         /// </summary>
         internal static string[] searchQDBbyLocationAndQName(string LocIdFromCPDB, string QNameFromCPDB, string RequiredStatus)
         {
@@ -101,7 +101,7 @@ namespace LogIO
                 foundContents = accessQDB.findQDBContentsByLocationAndQName(StrQDBfilepath, LocIdFromCPDB, QNameFromCPDB, RequiredStatus);
                 if (foundContents == null)
                 {
-                    return null;
+                    continue;
                 }
                 for (int j = 0; j < foundContents.Length; j++)
                 {
