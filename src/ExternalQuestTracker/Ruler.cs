@@ -47,8 +47,8 @@ namespace ExternalQuestTracker
             this.SuspendLayout();
             this.timer_polling.Tick += new System.EventHandler(this.timer_polling_Tick);
             this.BackColor = System.Drawing.Color.Goldenrod;
-            this.ClientSize = new System.Drawing.Size(32, 32);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.ClientSize = new System.Drawing.Size(32, 32);
             this.Name = "Ruler";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "EQT";

@@ -20,6 +20,7 @@ namespace ExternalQuestTracker.Tests
         {
             StartRuler();
             OpenNewProfile();
+            Ruler.gatt.enableSound = true;
             WriteLog("Failed: Unknown Quest", "New Quest: A Pressing Need", "Water buckets filled", "Completed:", "A Pressing Need",
                 "New Quest: Lost in the Snow", "Failed: Lost in the Snow");
             ruler.startLogAttach();
