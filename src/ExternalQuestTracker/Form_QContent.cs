@@ -22,7 +22,6 @@ namespace ExternalQuestTracker
         /// <summary>
         /// The record shown, so reloadQContentIfDispose can show it again.
         /// </summary>
-        private treatQuest.QuestDataStruct shownQuest;
         private string shownRecord;
 
         public Form_QContent()
@@ -118,7 +117,6 @@ namespace ExternalQuestTracker
         public void receiveQueryByContentString(string record, string status, bool fromQuestTrack)
         {
             treatQuest.QuestDataStruct qst = treatQuest.splitQContent(record);
-            shownQuest = qst;
             shownRecord = record;
             this.label_chain.Text = qst.JChainName + " (" + qst.ChainName + ")";
             this.label_qName.Text = qst.QJName + " (" + qst.QName + ")";
@@ -154,7 +152,12 @@ namespace ExternalQuestTracker
         /// </summary>
         public void reloadQContentIfDispose(string qName)
         {
-            if (shownRecord == null || shownQuest.QName != qName)
+            if (shownRecord == null)
+            {
+                return;
+            }
+            treatQuest.QuestDataStruct shownQuest = treatQuest.splitQContent(shownRecord);
+            if (shownQuest.QName != qName)
             {
                 return;
             }

@@ -10,12 +10,7 @@ namespace ExternalQuestTracker.Tests
         public void NewProfileRefusesABadNameAndAMissingChoiceThenLoadsIntoTheSettings()
         {
             StartRuler();
-            ruler.openCharSelect();
-            Form_CreateNewCP create = new Form_CreateNewCP();
-            create.pointer = Ruler.charSelectForm;
-            create.Show();
-            Find<TextBox>(create, "textBox_CharName").Text = "Fro do";
-            Find<TextBox>(create, "textBox_JCharName").Text = "フロド";
+            Form_CreateNewCP create = ShowCreateForm("Fro do");
             Assert.Equal(new[] { "半角英数だけ入れてね" }, AnsweringMessageBoxes(DialogResult.OK, () => Click(Find<Button>(create, "button_goahead"))));
             Find<TextBox>(create, "textBox_CharName").Text = "Frodo";
             Find<RadioButton>(create, "radioButton_race_hobbit").Checked = true;

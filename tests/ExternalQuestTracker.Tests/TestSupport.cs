@@ -107,18 +107,27 @@ namespace ExternalQuestTracker.Tests
         /// </summary>
         protected void OpenNewProfile()
         {
-            ruler.openCharSelect();
-            Form_CreateNewCP create = new Form_CreateNewCP();
-            create.pointer = Ruler.charSelectForm;
-            create.Show();
-            Find<TextBox>(create, "textBox_CharName").Text = "Frodo";
-            Find<TextBox>(create, "textBox_JCharName").Text = "フロド";
+            Form_CreateNewCP create = ShowCreateForm("Frodo");
             Find<RadioButton>(create, "radioButton_race_hobbit").Checked = true;
             Find<RadioButton>(create, "radioButton_gender_male").Checked = true;
             Find<RadioButton>(create, "radioButton_class0").Checked = true;
             AnsweringMessageBoxes(DialogResult.OK, () => Click(Find<Button>(create, "button_goahead")));
             Find<ListBox>(Ruler.charSelectForm, "listBox_Charlist").SelectedIndex = 0;
             Click(Find<Button>(Ruler.charSelectForm, "button_loadCP"));
+        }
+
+        /// <summary>
+        /// Opens the picker and its new-profile window with the two names typed in.
+        /// </summary>
+        protected Form_CreateNewCP ShowCreateForm(string charName)
+        {
+            ruler.openCharSelect();
+            Form_CreateNewCP create = new Form_CreateNewCP();
+            create.pointer = Ruler.charSelectForm;
+            create.Show();
+            Find<TextBox>(create, "textBox_CharName").Text = charName;
+            Find<TextBox>(create, "textBox_JCharName").Text = "フロド";
+            return create;
         }
 
         protected string WriteLog(params string[] lines)
