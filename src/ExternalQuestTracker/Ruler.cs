@@ -210,7 +210,6 @@ namespace ExternalQuestTracker
                 sayTextBox.inputSystemMessageFromOutside("ログファイルが読込まれていません");
                 return;
             }
-            timer_polling.Interval = (int)gatt.recallTimerPeriod;
             timer_polling.Start();
             EQTstatusAdmin(4);
         }
