@@ -18,7 +18,7 @@ namespace ExternalQuestTracker
         public Ruler pointer;
         public bool havemakenewCPwin;
         /// <summary>
-        /// Fixed at 50 slots; slot i describes list item i after each reload.
+        /// One slot per listed profile; slot i describes list item i after each reload.
         /// </summary>
         public Form_CharSelect.basicCPinformation[] basicCP = new Form_CharSelect.basicCPinformation[50];
         public Form_CharSelect()
@@ -159,6 +159,9 @@ namespace ExternalQuestTracker
             Image image2 = this.imageList_RaceIcon.Images[this.basicCP[e.Index].raceImageIndex];
             e.Graphics.DrawImage(image2, e.Bounds.X + 4, e.Bounds.Y);
             e.Graphics.DrawImage(image, e.Bounds.X + 36, e.Bounds.Y);
+            // The image list hands out a new copy on each call.
+            image.Dispose();
+            image2.Dispose();
             e.Graphics.DrawString(this.basicCP[e.Index].CharName, e.Font, Brushes.White, (float)(e.Bounds.X + 68), (float)(e.Bounds.Y + 5));
             e.DrawFocusRectangle();
         }
@@ -169,7 +172,7 @@ namespace ExternalQuestTracker
             // reloads.
             string[] files = Directory.GetFiles(Application.StartupPath + "\\CPDB\\", "*.xml");
             Array.Sort<string>(files);
-            string[] array = new string[50];
+            string[] array = new string[files.Length];
             int i = 0;
             int num = 0;
             while (i < files.Length)
@@ -183,6 +186,8 @@ namespace ExternalQuestTracker
                 }
                 i++;
             }
+            // Fresh slots, so no icon index is left from the profile a slot held before.
+            this.basicCP = new Form_CharSelect.basicCPinformation[num];
             i = 0;
             while (i < num)
             {

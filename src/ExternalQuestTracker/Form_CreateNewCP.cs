@@ -78,6 +78,12 @@ namespace ExternalQuestTracker
                     MessageBox.Show("英語名が誤っています", "半角英数だけ入れてね", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
+                // '#' separates the stored fields, so the Japanese name may not hold it.
+                if (charName_Japanese.Contains("#"))
+                {
+                    MessageBox.Show("日本語名が誤っています", "#は入れないでね", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
 
                 // An empty English name has already failed the regex above and got the wrong-name
                 // message, so this break in effect catches only an empty Japanese name.
@@ -266,7 +272,7 @@ namespace ExternalQuestTracker
 
             // Eight '#'-separated fields in this order: name, class, race and gender, each English
             // then Japanese. Example: "Frodo#フロド#Burglar#バーグラー#Hobbit#ホビット#Male#男".
-            LogIO.accessCPDB.makenewCP(tempProfileFileName, charName_English+"#"+charName_Japanese+"#"+class_English+"#"+class_Japanese+"#"+race_English+"#"+race_Japanese+"#"+gender_English+"#"+gender_Japanese);
+            if (!LogIO.accessCPDB.makenewCP(tempProfileFileName, charName_English+"#"+charName_Japanese+"#"+class_English+"#"+class_Japanese+"#"+race_English+"#"+race_Japanese+"#"+gender_English+"#"+gender_Japanese)) return;
             Ruler.sayTextBox.inputSystemMessageFromOutside("キャラクタープロファイル 作成: " + charName_English + ".xml");
             Ruler.RecentActivity tempRAct = new Ruler.RecentActivity();
             // For example, "Frodo" gives StartupPath\CPDB\Frodo_ract.xml. FileMode.Create below

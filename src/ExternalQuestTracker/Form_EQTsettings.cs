@@ -48,9 +48,9 @@ namespace ExternalQuestTracker
             numericUpDown_recallTimerPeriod.Value = Ruler.gatt.recallTimerPeriod;  //ログファイル監視間隔(ms)
 
             //---ウィンドウの不透明度を変更できるように
-            numericUpDown_transPercent_sayRichText.Value = (int)(Ruler.gatt.transPercent_sayRichText * 100);  //Sayウィンドウのウィンドウ不透明度
-            numericUpDown_transPercent_questTrack.Value = (int)(Ruler.gatt.transPercent_questTrack * 100);  //QuestTreeウィンドウのウィンドウ不透明度
-            numericUpDown_transPercent_qcontentForm.Value = (int)(Ruler.gatt.transPercent_qcontentForm * 100);  //Questウィンドウのウィンドウ不透明度
+            numericUpDown_transPercent_sayRichText.Value = (int)Math.Round(Ruler.gatt.transPercent_sayRichText * 100);  //Sayウィンドウのウィンドウ不透明度
+            numericUpDown_transPercent_questTrack.Value = (int)Math.Round(Ruler.gatt.transPercent_questTrack * 100);  //QuestTreeウィンドウのウィンドウ不透明度
+            numericUpDown_transPercent_qcontentForm.Value = (int)Math.Round(Ruler.gatt.transPercent_qcontentForm * 100);  //Questウィンドウのウィンドウ不透明度
 
             //---Sayログの回収モードを変更できるように
             checkBox_showSystemMessage.Checked = Ruler.gatt.showSystemMessage;  //システムメッセージを表示

@@ -84,7 +84,9 @@ namespace ExternalQuestTracker
         {
             // Sits left of and above the main window: 248 px scaled by DPI, plus caption height,
             // two 3D borders and 3 px. At 144 DPI the horizontal gap is 248 * 144 / 96 = 372 px
-            // plus the border.
+            // plus the border. The first Location set already moves the main window through
+            // LocationChanged, so the scaled place is taken from where the main window was.
+            Point pointerLocation = pointer.Location;
             Location = new Point(pointer.Location.X - SystemInformation.Border3DSize.Width - 248, pointer.Location.Y - SystemInformation.CaptionHeight - SystemInformation.Border3DSize.Height * 2 - 3);
             Graphics g = this.CreateGraphics();
             float dpiX = g.DpiX;
@@ -92,7 +94,7 @@ namespace ExternalQuestTracker
             g.Dispose();
             if (dpiX != 96f)
             {
-                Location = new Point(pointer.Location.X - SystemInformation.Border3DSize.Width - (int)(248f * dpiX / 96f), pointer.Location.Y - SystemInformation.CaptionHeight - SystemInformation.Border3DSize.Height * 2 - 3);
+                Location = new Point(pointerLocation.X - SystemInformation.Border3DSize.Width - (int)(248f * dpiX / 96f), pointerLocation.Y - SystemInformation.CaptionHeight - SystemInformation.Border3DSize.Height * 2 - 3);
             }
         }
 
