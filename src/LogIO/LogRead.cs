@@ -40,6 +40,11 @@ namespace LogIO
         /// </summary>
         static FileStream LogFS;
         static StreamReader LogSR;
+        /// <summary>
+        /// Set by a "Completed:" header; it is kept between calls, so a quest name line that
+        /// arrives in the next call is still taken as completed. LogIOMain clears it as it starts.
+        /// </summary>
+        static bool flagthreePointsLogDisc;
 
         /// <summary>
         /// Indexed by the readtextDiscriminater return value, so entry N labels code N in the debug
@@ -81,7 +86,7 @@ namespace LogIO
 
                 // Set by a "Completed:" header so that the next line is taken as the completed
                 // quest's name.
-                bool flagthreePointsLogDisc = false;
+                flagthreePointsLogDisc = false;
 
                 while ((buff = LogSR.ReadLine()) != null)
                 {
@@ -236,10 +241,6 @@ namespace LogIO
             string buff = string.Empty;
             string sayBuf = string.Empty;
             string CPDBpath = System.Windows.Forms.Application.StartupPath + "\\CPDB\\" + Ruler.gatt.currentCPDBfilename;
-
-            // Local to this call, so a header on the last line read is forgotten and the next call
-            // treats the completed quest line as an ordinary line.
-            bool flagthreePointsLogDisc = false;
 
             while ((buff = LogSR.ReadLine()) != null)
             {

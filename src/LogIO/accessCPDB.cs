@@ -17,14 +17,16 @@ namespace LogIO
         /// <summary>
         /// Writes a new profile from a '#'-separated string of at least eight fields, e.g.
         /// "Name#JName#Class#JClass#Race#JRace#Gender#JGender". Fewer fields throw
-        /// IndexOutOfRangeException before anything is saved. Returns true even when the save
-        /// fails.
+        /// IndexOutOfRangeException before anything is saved. Returns false when the save fails.
         /// </summary>
         internal static bool makenewCP(string CPDBfilename, string charactorProf)
         {
             string CPfilepath = Application.StartupPath + "\\CPDB\\" + CPDBfilename;
             String charactorProfil = charactorProf;
             string[] charactorProf4 = charactorProfil.Split('#');
+            // The fields are user text, so markup characters are escaped before they go in as XML.
+            for (int i = 0; i < charactorProf4.Length; i++)
+                charactorProf4[i] = System.Security.SecurityElement.Escape(charactorProf4[i]);
 
             XmlDocument xmlDoc = new XmlDocument();
 
@@ -52,6 +54,7 @@ namespace LogIO
             catch
             {
                 MessageBox.Show("Cannot save charactor profile", "Error");
+                return false;
             }
 
             return true;
@@ -142,6 +145,7 @@ namespace LogIO
             catch
             {
                 MessageBox.Show("Cannot open character profile." ,"Error");
+                return false;
             }
             XPathNavigator myNavi = xmlDoc.CreateNavigator();
             XPathNodeIterator myNaviIterator;
@@ -644,7 +648,7 @@ namespace LogIO
             string workth = Application.StartupPath + "\\CPDB\\" + workfile;
             // The work file starts with the character fields held in Ruler.gatt, not the ones
             // stored in the old file.
-            makenewCP(workfile, Ruler.gatt.currentCharName + "#" + Ruler.gatt.currentJCharName + "#" + Ruler.gatt.currentCharClass + "#" + Ruler.gatt.currentJCharClass + "#" + Ruler.gatt.currentRace + "#" + Ruler.gatt.currentJRace + "#" + Ruler.gatt.currentGender + "#" +Ruler.gatt.currentJGender);
+            if (!makenewCP(workfile, Ruler.gatt.currentCharName + "#" + Ruler.gatt.currentJCharName + "#" + Ruler.gatt.currentCharClass + "#" + Ruler.gatt.currentJCharClass + "#" + Ruler.gatt.currentRace + "#" + Ruler.gatt.currentJRace + "#" + Ruler.gatt.currentGender + "#" +Ruler.gatt.currentJGender)) return false;
 
             // loading current CPDB file
             XmlDocument xmlDoc = new XmlDocument();
@@ -713,6 +717,8 @@ namespace LogIO
                                 string[] QuestArray = new string[10];
                                 CommonLib.debuglog("++ CPDB status found", "reconstructCPDBbyQDB");
                                 QuestArray = accessQDB.findQDBContentsByLocationAndQName(StrQDBfilepath, QDBLocID, QDBQName, "0");
+                                // null: the QDB holds no such quest for this class and race.
+                                if (QuestArray == null) continue;
                                 string[] StrQContents = QuestArray[0].Split('#');
                                 // Indices follow the QDB '#' layout: 16 chain, 17 J chain, 18
                                 // sublocation, 19 numAdvance, 21 QName, 22 QJName, 24 location id.

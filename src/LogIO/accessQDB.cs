@@ -209,6 +209,7 @@ namespace LogIO
 
             nodesit = nav.Select(paramname);
             uint QDBPiecesPointer = 0;
+            bool qnamefound = false;
             while (nodesit.MoveNext())
             {
                 CommonLib.debuglog("received search query(Locid, qname, status): " + LocIdFromCPDB + ", " + QNameFromCPDB + ", " + RequiredStatus, "findQDBContentsByLocationAndQName");
@@ -229,6 +230,7 @@ namespace LogIO
                     }
 
                     nav = nodesit.Current;
+                    qnamefound = true;
 
                     CommonLib.debuglog("Qname found now checking status...." + nodesit.Current.Value, "findQDBContentsByLocationAndQName");
 
@@ -269,8 +271,8 @@ namespace LogIO
                 } //nodesit.currentにはquestのidentifier stringが残っている。
             } //getしたnodesitをたどる
 
-            // If no QName matched at all, the loop ends with nav at the document root and this
-            // walk still runs, producing a record from whatever nodes it lands on.
+            // No QName matched, or every match was for another class or race.
+            if (!qnamefound) return null;
             QDBPieces[QDBPiecesPointer] = null;
             string chmemo = String.Empty;
 

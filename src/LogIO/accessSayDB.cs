@@ -166,8 +166,9 @@ namespace LogIO
                     continue;
                 }
                 // according to what line of log is, identifier tag in DB line stands for something.
-                // so it's safe from comparing these like ID(in-game). just skip.
-                else if (fromDB[j].Contains("<"))
+                // so it's safe from comparing these like ID(in-game). just skip. A tag holding the
+                // tab goes on below, where it is not scored but still ends the pattern.
+                else if (fromDB[j].Contains("<") && !foundbackTalk)
                 {
                     ++j;
                     continue;
@@ -178,7 +179,7 @@ namespace LogIO
                     {
                         ++iCorrect;
                     }
-                    else
+                    else if (!fromDB[j].Contains("<"))
                     {
                         --iCorrect;
                     }

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -29,6 +30,18 @@ namespace ExternalQuestTracker.Tests
             Assert.Equal("98", Status("Ered Luin", "Hall Errands", "Lost in the Snow"));
             Assert.Equal("雪の中の迷子 (Lost in the Snow)", Find<Label>(Ruler.qcontentForm, "label_qName").Text);
             Assert.Equal("失敗", Find<Label>(Ruler.qcontentForm, "label_stage").Text);
+        }
+
+        [Fact]
+        public void AMissingProfileIsNotWrittenAgain()
+        {
+            StartRuler();
+            OpenNewProfile();
+            File.Delete(ProfilePath);
+            WriteLog("New Quest: A Pressing Need");
+
+            Assert.Equal(new[] { "Error" }, AnsweringMessageBoxes(DialogResult.OK, () => ruler.startLogAttach()));
+            Assert.False(File.Exists(ProfilePath));
         }
 
         [Fact]

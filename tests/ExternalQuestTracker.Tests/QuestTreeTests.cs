@@ -51,6 +51,11 @@ namespace ExternalQuestTracker.Tests
 
             Assert.Equal("差し迫った必要 (A Pressing Need)", Find<Label>(Ruler.qcontentForm, "label_qName").Text);
             Assert.Equal("進行 1/1", Find<Label>(Ruler.qcontentForm, "label_stage").Text);
+
+            accessCPDB.findandmakeCPqueststatus(ProfilePath, "Old Chain", "古いチェーン", "", "1", "Gone Quest", "消えたクエスト", "Bree-land", "0", "true", false);
+            Ruler.questTrack.reloadQtree();
+            Tree.SelectedNode = Node("Bree-land (2/2)", "古いチェーン (1/1)", "消えたクエスト [開始]");
+            Assert.Equal("差し迫った必要 (A Pressing Need)", Find<Label>(Ruler.qcontentForm, "label_qName").Text);
         }
 
         [Fact]

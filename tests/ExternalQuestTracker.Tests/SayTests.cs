@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 namespace ExternalQuestTracker.Tests
@@ -22,6 +23,20 @@ namespace ExternalQuestTracker.Tests
             Assert.DoesNotContain("Nobody says, ''Hello there!''", lines);
             Assert.Contains("ラングラスがささやく。「街道は見張られている。」", lines);
             Assert.Contains(lines, line => line.Contains("よく来た、フロド！"));
+        }
+
+        [Fact]
+        public void APhraseWhoseLastWordIsATagDoesNotMatchALongerLine()
+        {
+            Directory.CreateDirectory(Path.Combine(StartupPath, "sayDB", "B"));
+            File.WriteAllLines(Path.Combine(StartupPath, "sayDB", "B", "Barliman.txt"),
+                new[] { "バーリマン", "Good day <NAME>\tやあ。", "Good day <NAME> and welcome to Bree \tやあ、ブリーへようこそ。" });
+            StartRuler();
+            OpenNewProfile();
+            WriteLog("Barliman says, ''Good day Frodo and welcome to Bree''");
+            ruler.startLogAttach();
+
+            Assert.Contains("バーリマンの発言:「やあ、ブリーへようこそ。」", SayText.Split('\n'));
         }
 
         [Fact]
