@@ -119,8 +119,8 @@ namespace LogIO
                         uint ret = 0;
                         ret = readtextDiscriminater(buff);
 
-                        // Trash and filtered lines return 0 and are skipped without logging.
-                        if (ret != 0) // Continue when valid.
+                        // Trash and filtered lines return ISTRASH and are skipped without logging.
+                        if (ret != ISTRASH) // Continue when valid.
                         {
 
                             CommonLib.debuglog(buff + discriminatedresult[ret], "main");
@@ -269,7 +269,7 @@ namespace LogIO
                     uint ret = 0;
                     ret = readtextDiscriminater(buff);
 
-                    if (ret != 0) // Continue when valid.
+                    if (ret != ISTRASH) // Continue when valid.
                     {
 
                         CommonLib.debuglog(buff + discriminatedresult[ret], "main");
@@ -385,8 +385,7 @@ namespace LogIO
             {
                 if (readtext.IndexOf(OtherSays[i]) >= 0)
                 {
-                    // Same value as ISTRASH.
-                    return 0;
+                    return ISTRASH;
                 }
             }
 

@@ -28,19 +28,20 @@ namespace LogIO
 
             // Ten slots cap the matches this method can keep; an eleventh matching quest would
             // index past the array.
-            var QDBPieces = new string[10];
+            var QDBPieces = new string[LogRead.MAXQUESTSTR];
 
-            // Only codes 2, 4 and 7 choose a path; any other code leaves paramname empty, and
-            // Select on an empty expression throws rather than returning no matches.
-            if (discrimination == 2)
+            // Only ISNEWQUEST, MAYBEADVANCEMENT and ISCOMPQUEST choose a path; any other code
+            // leaves paramname empty, and Select on an empty expression throws rather than
+            // returning no matches.
+            if (discrimination == LogRead.ISNEWQUEST)
             {
                 paramname = @"/Location/QuestArc/Quest/Starter/IdentifierString";
             }
-            if (discrimination == 4)
+            if (discrimination == LogRead.MAYBEADVANCEMENT)
             {
                 paramname = @"/Location/QuestArc/Quest/Advancement/IdentifierString";
             }
-            if (discrimination == 7)
+            if (discrimination == LogRead.ISCOMPQUEST)
             {
                 paramname = @"/Location/QuestArc/Quest/Finisher/IdentifierString";
             }
@@ -186,7 +187,7 @@ namespace LogIO
             var doc = new XPathDocument(QDBfilepath);
             XPathNavigator nav = doc.CreateNavigator();
             XPathNodeIterator nodesit;
-            var QDBPieces = new string[10]; // 返却したい情報群を各データごとに格納した値の配列。要素数10は、暫定的な要求情報量。
+            var QDBPieces = new string[LogRead.MAXQUESTSTR]; // 返却したい情報群を各データごとに格納した値の配列。要素数10は、暫定的な要求情報量。
             string paramname = String.Empty;
 
             // Only top-level siblings named Location are scanned; the match merely sets idfound
@@ -366,7 +367,7 @@ namespace LogIO
             XPathNodeIterator nodesit; // 事前に検索にかかった結果を仕込むための道具。まずここに現在対象のノードを指定してから使いましょう。
             // The result holds at most 20 entries, each "questName#locationId"; unused slots are
             // null.
-            var LocAndQNames = new string[20]; // クエスト名と配布地名のセットを検索結果分だけ格納した配列。
+            var LocAndQNames = new string[LogRead.MAXFOUNDUNCLEAR]; // クエスト名と配布地名のセットを検索結果分だけ格納した配列。
             string paramname = String.Empty; // SelectでQDBファイル内を探るのに必要な位置座標情報。
             uint LocAndQNamesPointer = 0; //LocAndQNames配列に格納したい検索結果を指すポインタ。検索結果一つにつき使われていたら加算される。
             string tempQname = String.Empty; // FindQueryする際にそれぞれのXMLノードからInnerTextを吸い出すための変数
@@ -374,7 +375,7 @@ namespace LogIO
             nodesit = nav.Select(paramname);
             // The size check comes after MoveNext, so one extra node may be advanced over, but no
             // more than 20 results are stored.
-            while (nodesit.MoveNext() && LocAndQNamesPointer < 20) // 絞め込んだ配列の大きさを越えたら検索強制終了。20はハードコードだが見逃して。
+            while (nodesit.MoveNext() && LocAndQNamesPointer < LogRead.MAXFOUNDUNCLEAR) // 絞め込んだ配列の大きさを越えたら検索強制終了。
             {
                 tempQname = nodesit.Current.Value; // ノード上の値を文字列型の変数に一時格納
                 // An empty unclearQName gives IndexOf 0 for every name, so every quest that passes

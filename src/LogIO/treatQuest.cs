@@ -43,14 +43,14 @@ namespace LogIO
         }
 
         /// <summary>
-        /// Collects identifier matches from all QDB files. Stops at 10 results, and unused slots
-        /// stay null.
+        /// Collects identifier matches from all QDB files. Stops at MAXQUESTSTR results, and unused
+        /// slots stay null.
         /// </summary>
         internal static string[] searchQDBbyLine(uint discrimination, string line)
         {
             string StrQDBfilepath = string.Empty;
-            string[] foundContents = new string[10];        //should contain only one found one
-            string[] RetfoundContents = new string[10];     //may contain more than one
+            string[] foundContents = new string[LogRead.MAXQUESTSTR];        //should contain only one found one
+            string[] RetfoundContents = new string[LogRead.MAXQUESTSTR];     //may contain more than one
 
             string[] fileEntries = Directory.GetFiles(Application.StartupPath + "\\QDB\\", "*.xml");
             Array.Sort(fileEntries);
@@ -68,9 +68,9 @@ namespace LogIO
                     RetfoundContents[_counter] = foundContents[j];
                     CommonLib.debuglog("RetfoundContents[" + _counter + "] = " + RetfoundContents[_counter], "searchQDBbyLine");
                     _counter++;
-                    // The result array holds 10 entries, so filling it returns at once instead of
-                    // overflowing.
-                    if (_counter == 10)
+                    // The result array holds MAXQUESTSTR entries, so filling it returns at once
+                    // instead of overflowing.
+                    if (_counter == LogRead.MAXQUESTSTR)
                     {
                         return RetfoundContents;
                     }
@@ -86,8 +86,8 @@ namespace LogIO
         internal static string[] searchQDBbyLocationAndQName(string LocIdFromCPDB, string QNameFromCPDB, string RequiredStatus)
         {
             string StrQDBfilepath = string.Empty;
-            string[] foundContents = new string[10];        //should contain only one found one
-            string[] RetfoundContents = new string[10];     //may contain more than one
+            string[] foundContents = new string[LogRead.MAXQUESTSTR];        //should contain only one found one
+            string[] RetfoundContents = new string[LogRead.MAXQUESTSTR];     //may contain more than one
 
             string[] fileEntries = Directory.GetFiles(Application.StartupPath + "\\QDB\\", "*.xml");
             Array.Sort(fileEntries);
@@ -112,7 +112,7 @@ namespace LogIO
                     RetfoundContents[_counter] = foundContents[j];
                     CommonLib.debuglog("RetfoundContents[" + _counter + "] = " + RetfoundContents[_counter], "searchQDBbyLocationAndQName");
                     _counter++;
-                    if (_counter == 10)
+                    if (_counter == LogRead.MAXQUESTSTR)
                     {
                         return RetfoundContents;
                     }
@@ -122,13 +122,13 @@ namespace LogIO
         }
 
         /// <summary>
-        /// Same merge but with room for 20 results.
+        /// Same merge but with room for MAXFOUNDUNCLEAR results.
         /// </summary>
         internal static string[] searchQDBbyUnclearQName(string UnclearQName)
         {
             string StrQDBfilepath = string.Empty;
-            string[] foundContents = new string[20];        //should contain only one found one
-            string[] RetfoundContents = new string[20];     //may contain more than one
+            string[] foundContents = new string[LogRead.MAXFOUNDUNCLEAR];        //should contain only one found one
+            string[] RetfoundContents = new string[LogRead.MAXFOUNDUNCLEAR];     //may contain more than one
 
             string[] fileEntries = Directory.GetFiles(Application.StartupPath + "\\QDB\\", "*.xml");
             Array.Sort(fileEntries);
@@ -145,7 +145,7 @@ namespace LogIO
                     RetfoundContents[_counter] = foundContents[j];
                     CommonLib.debuglog("RetfoundContents[" + _counter + "] = " + RetfoundContents[_counter], "searchQDBbyUnclearQName");
                     _counter++;
-                    if (_counter == 20)
+                    if (_counter == LogRead.MAXFOUNDUNCLEAR)
                     {
                         return RetfoundContents;
                     }
