@@ -20,7 +20,7 @@ namespace ExternalQuestTracker
         /// <summary>
         /// One slot per listed profile; slot i describes list item i after each reload.
         /// </summary>
-        public Form_CharSelect.basicCPinformation[] basicCP = new Form_CharSelect.basicCPinformation[50];
+        public basicCPinformation[] basicCP = new basicCPinformation[50];
         public Form_CharSelect()
         {
             InitializeComponent();
@@ -162,7 +162,7 @@ namespace ExternalQuestTracker
             // The image list hands out a new copy on each call.
             image.Dispose();
             image2.Dispose();
-            e.Graphics.DrawString(this.basicCP[e.Index].CharName, e.Font, Brushes.White, (float)(e.Bounds.X + 68), (float)(e.Bounds.Y + 5));
+            e.Graphics.DrawString(this.basicCP[e.Index].CharName, e.Font, Brushes.White, e.Bounds.X + 68, e.Bounds.Y + 5);
             e.DrawFocusRectangle();
         }
         public void reloadCharlist()
@@ -171,7 +171,7 @@ namespace ExternalQuestTracker
             // Profiles come back in sorted path order, so the list order stays stable between
             // reloads.
             string[] files = Directory.GetFiles(Application.StartupPath + "\\CPDB\\", "*.xml");
-            Array.Sort<string>(files);
+            Array.Sort(files);
             string[] array = new string[files.Length];
             int i = 0;
             int num = 0;
@@ -187,7 +187,7 @@ namespace ExternalQuestTracker
                 i++;
             }
             // Fresh slots, so no icon index is left from the profile a slot held before.
-            this.basicCP = new Form_CharSelect.basicCPinformation[num];
+            this.basicCP = new basicCPinformation[num];
             i = 0;
             while (i < num)
             {
@@ -361,8 +361,7 @@ namespace ExternalQuestTracker
             {
                 return;
             }
-            DialogResult dialogResult = DialogResult.Cancel;
-            dialogResult = MessageBox.Show(
+            DialogResult dialogResult = MessageBox.Show(
                 string.Concat(new string[]
 				{
 					"キャラクタープロファイル: ",

@@ -90,7 +90,6 @@ namespace ExternalQuestTracker
             Location = new Point(pointer.Location.X - SystemInformation.Border3DSize.Width - 248, pointer.Location.Y - SystemInformation.CaptionHeight - SystemInformation.Border3DSize.Height * 2 - 3);
             Graphics g = this.CreateGraphics();
             float dpiX = g.DpiX;
-            float dpiY = g.DpiY;
             g.Dispose();
             if (dpiX != 96f)
             {
@@ -102,7 +101,6 @@ namespace ExternalQuestTracker
         {
             Graphics g = this.CreateGraphics();
             float dpiX = g.DpiX;
-            float dpiY = g.DpiY;
             g.Dispose();
 
             if (dpiX != 96f)

@@ -37,10 +37,8 @@ namespace ExternalQuestTracker
                                     // one.
                                     if (bufferfromLog[0] == line)
                                     {
-                                        string returnLine = bufferfromLog[1];
-
                                         //finally we have something.
-                                        return returnLine;
+                                        return bufferfromLog[1];
                                     }
                                 }
                             }

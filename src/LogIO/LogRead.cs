@@ -116,8 +116,7 @@ namespace LogIO
                     }
                     else
                     {
-                        uint ret = 0;
-                        ret = readtextDiscriminater(buff);
+                        uint ret = readtextDiscriminater(buff);
 
                         // Trash and filtered lines return ISTRASH and are skipped without logging.
                         if (ret != ISTRASH) // Continue when valid.
@@ -204,10 +203,9 @@ namespace LogIO
                                 treatQuest.QuestDataStruct qst
                                 = treatQuest.splitQContent(failDBcqResult[0]);
 
-                                bool repairStatus = false;
                                 // Always overwrites (last argument true), so a failure replaces an
                                 // existing status whatever repeatableOverwrite says.
-                                repairStatus = accessCPDB.findandmakeCPqueststatus(CPDBpath, qst.ChainName, qst.JChainName, qst.SubLocation, qst.NumAdvance.ToString(), qst.QName, qst.QJName, qst.Location, "98", "true", true);
+                                bool repairStatus = accessCPDB.findandmakeCPqueststatus(CPDBpath, qst.ChainName, qst.JChainName, qst.SubLocation, qst.NumAdvance.ToString(), qst.QName, qst.QJName, qst.Location, "98", "true", true);
                                 // The views are refreshed only when the store reports a change.
                                 if (!repairStatus) continue;
 
@@ -266,8 +264,7 @@ namespace LogIO
                 }
                 else
                 {
-                    uint ret = 0;
-                    ret = readtextDiscriminater(buff);
+                    uint ret = readtextDiscriminater(buff);
 
                     if (ret != ISTRASH) // Continue when valid.
                     {
@@ -345,9 +342,8 @@ namespace LogIO
                             treatQuest.QuestDataStruct qst
                             = treatQuest.splitQContent(failDBcqResult[0]);
 
-                            bool repairStatus = false;
                             // Always overwrites, as in the LogIOMain fail branch.
-                            repairStatus = accessCPDB.findandmakeCPqueststatus(CPDBpath, qst.ChainName, qst.JChainName, qst.SubLocation, qst.NumAdvance.ToString(), qst.QName, qst.QJName, qst.Location, "98", "true", true);
+                            bool repairStatus = accessCPDB.findandmakeCPqueststatus(CPDBpath, qst.ChainName, qst.JChainName, qst.SubLocation, qst.NumAdvance.ToString(), qst.QName, qst.QJName, qst.Location, "98", "true", true);
                             if (!repairStatus) continue;
 
                             Ruler.questTrack.reloadQtree();

@@ -22,8 +22,7 @@ namespace LogIO
         internal static bool makenewCP(string CPDBfilename, string charactorProf)
         {
             string CPfilepath = Application.StartupPath + "\\CPDB\\" + CPDBfilename;
-            String charactorProfil = charactorProf;
-            string[] charactorProf4 = charactorProfil.Split('#');
+            string[] charactorProf4 = charactorProf.Split('#');
             // The fields are user text, so markup characters are escaped before they go in as XML.
             for (int i = 0; i < charactorProf4.Length; i++)
                 charactorProf4[i] = System.Security.SecurityElement.Escape(charactorProf4[i]);
@@ -31,8 +30,7 @@ namespace LogIO
             XmlDocument xmlDoc = new XmlDocument();
 
             // Create XML Declaration.
-            XmlDeclaration xmlDecl;
-            xmlDecl = xmlDoc.CreateXmlDeclaration("1.0", "UTF-8", null);
+            XmlDeclaration xmlDecl = xmlDoc.CreateXmlDeclaration("1.0", "UTF-8", null);
 
             xmlDoc.AppendChild(xmlDecl);
 
@@ -241,8 +239,7 @@ namespace LogIO
                 {
                     myNavi.MoveToParent();  //comes back to Quest
                 }
-                string toBeAdded = string.Empty;
-                toBeAdded = "<Quest numAdvance=\"" + QnumAdv + "\" SubLocation=\"" + QSubLoc + "\"/>";
+                string toBeAdded = "<Quest numAdvance=\"" + QnumAdv + "\" SubLocation=\"" + QSubLoc + "\"/>";
                 myNavi.AppendChild(toBeAdded);
                 // A new Quest is appended as the last child, so walking to the last Quest sibling
                 // reaches it.
@@ -258,8 +255,7 @@ namespace LogIO
                 toBeAdded = "0000/00/00 00:00:00";
                 if (requiredStatus == "99")
                 {
-                    DateTime localdate = DateTime.Now;
-                    toBeAdded = localdate.ToString();
+                    toBeAdded = DateTime.Now.ToString();
                 }
                 myNavi.AppendChildElement(myNavi.Prefix, "DateFinish", "", toBeAdded);
                 // Moves into Status's text so SetValue below cannot overwrite the new entry; it
@@ -472,8 +468,7 @@ namespace LogIO
                 return null;
             }
 
-            string ret = dateattemptt + "," + datefinisht;
-                return ret;    
+            return dateattemptt + "," + datefinisht;
         }
 
         /// <summary>
@@ -710,13 +705,10 @@ namespace LogIO
                             {
                                 // Quest status and dates are read from the old profile; chain,
                                 // location and names come from the QDB entry.
-                                string[] dateVerbose = new string[10];
-                                string CPDBdateInfo = string.Empty;
-                                CPDBdateInfo = findonlyCPdateinfo(cpdbfile, QDBChainName, "", "", "", QDBQName, "", QDBLocID);
-                                dateVerbose = CPDBdateInfo.Split(',');
-                                string[] QuestArray = new string[10];
+                                string CPDBdateInfo = findonlyCPdateinfo(cpdbfile, QDBChainName, "", "", "", QDBQName, "", QDBLocID);
+                                string[] dateVerbose = CPDBdateInfo.Split(',');
                                 CommonLib.debuglog("++ CPDB status found", "reconstructCPDBbyQDB");
-                                QuestArray = accessQDB.findQDBContentsByLocationAndQName(StrQDBfilepath, QDBLocID, QDBQName, "0");
+                                string[] QuestArray = accessQDB.findQDBContentsByLocationAndQName(StrQDBfilepath, QDBLocID, QDBQName, "0");
                                 // null: the QDB holds no such quest for this class and race.
                                 if (QuestArray == null) continue;
                                 string[] StrQContents = QuestArray[0].Split('#');
@@ -834,8 +826,7 @@ namespace LogIO
                 {
                     myNavi.MoveToParent();  //comes back to Quest
                 }
-                string toBeAdded = string.Empty;
-                toBeAdded = "<Quest numAdvance=\"" + QnumAdv + "\" SubLocation=\"" + QSubLoc + "\"/>";
+                string toBeAdded = "<Quest numAdvance=\"" + QnumAdv + "\" SubLocation=\"" + QSubLoc + "\"/>";
                 myNavi.AppendChild(toBeAdded);
                 myNavi.MoveToFirstChild();  // Go to next to last node
                 do

@@ -161,12 +161,8 @@ namespace LogIO
         /// </summary>
         internal static QuestDataStruct splitQContent(string QContentStr)
         {
-            QuestDataStruct ret;
-            ret = new QuestDataStruct();
-            string[] QContentStrArray = new string[26];
-
-            // Split returns a new array, so the 26-slot array above is discarded.
-            QContentStrArray = QContentStr.Split('#');
+            QuestDataStruct ret = new QuestDataStruct();
+            string[] QContentStrArray = QContentStr.Split('#');
             ret.Location = QContentStrArray[24];
             ret.ChainName = QContentStrArray[16];
             ret.JChainName = QContentStrArray[17];

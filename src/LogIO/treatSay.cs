@@ -26,7 +26,6 @@ namespace LogIO
 
             if (foundline != string.Empty)
             {
-                string[] bufferfromDB = foundline.Split(new char[] { ',' });
                 int s = readSay.IndexOf("''");
                 int f = readSay.LastIndexOf("''");
 
