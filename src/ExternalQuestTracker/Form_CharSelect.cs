@@ -155,13 +155,13 @@ namespace ExternalQuestTracker
             e.DrawBackground();
             // The row index doubles as the basicCP index, which holds only because reloadCharlist
             // adds items in the same order it fills basicCP.
-            Image image = this.imageList_ClassIcon.Images[this.basicCP[e.Index].classImageIndex];
-            Image image2 = this.imageList_RaceIcon.Images[this.basicCP[e.Index].raceImageIndex];
-            e.Graphics.DrawImage(image2, e.Bounds.X + 4, e.Bounds.Y);
-            e.Graphics.DrawImage(image, e.Bounds.X + 36, e.Bounds.Y);
+            Image classImage = this.imageList_ClassIcon.Images[this.basicCP[e.Index].classImageIndex];
+            Image raceImage = this.imageList_RaceIcon.Images[this.basicCP[e.Index].raceImageIndex];
+            e.Graphics.DrawImage(raceImage, e.Bounds.X + 4, e.Bounds.Y);
+            e.Graphics.DrawImage(classImage, e.Bounds.X + 36, e.Bounds.Y);
             // The image list hands out a new copy on each call.
-            image.Dispose();
-            image2.Dispose();
+            classImage.Dispose();
+            raceImage.Dispose();
             e.Graphics.DrawString(this.basicCP[e.Index].CharName, e.Font, Brushes.White, e.Bounds.X + 68, e.Bounds.Y + 5);
             e.DrawFocusRectangle();
         }
@@ -172,35 +172,35 @@ namespace ExternalQuestTracker
             // reloads.
             string[] files = Directory.GetFiles(Application.StartupPath + "\\CPDB\\", "*.xml");
             Array.Sort(files);
-            string[] array = new string[files.Length];
+            string[] profilePaths = new string[files.Length];
             int i = 0;
-            int num = 0;
+            int profileCount = 0;
             while (i < files.Length)
             {
                 // A file ending in "_ract.xml" is a profile's activity companion, not a profile,
                 // so it is left out of the list.
                 if (!files[i].Contains("_ract.xml"))
                 {
-                    array[num] = files[i];
-                    num++;
+                    profilePaths[profileCount] = files[i];
+                    profileCount++;
                 }
                 i++;
             }
             // Fresh slots, so no icon index is left from the profile a slot held before.
-            this.basicCP = new basicCPinformation[num];
+            this.basicCP = new basicCPinformation[profileCount];
             i = 0;
-            while (i < num)
+            while (i < profileCount)
             {
-                string[] array2 = LogIO.accessCPDB.lookinBasicCP(array[i]);
-                this.basicCP[i].CharName = array2[0];
-                this.basicCP[i].JCharName = array2[1];
-                this.basicCP[i].CharClass = array2[2];
-                this.basicCP[i].JCharClass = array2[3];
-                this.basicCP[i].Race = array2[4];
-                this.basicCP[i].JRace = array2[5];
-                this.basicCP[i].Gender = array2[6];
-                this.basicCP[i].JGender = array2[7];
-                this.basicCP[i].CPDBfilepath = array[i];
+                string[] profileFields = LogIO.accessCPDB.lookinBasicCP(profilePaths[i]);
+                this.basicCP[i].CharName = profileFields[0];
+                this.basicCP[i].JCharName = profileFields[1];
+                this.basicCP[i].CharClass = profileFields[2];
+                this.basicCP[i].JCharClass = profileFields[3];
+                this.basicCP[i].Race = profileFields[4];
+                this.basicCP[i].JRace = profileFields[5];
+                this.basicCP[i].Gender = profileFields[6];
+                this.basicCP[i].JGender = profileFields[7];
+                this.basicCP[i].CPDBfilepath = profilePaths[i];
                 // These indices must follow the SetKeyName order of imageList_ClassIcon in
                 // InitializeComponent.
                 if (this.basicCP[i].CharClass == "Burglar")
@@ -307,7 +307,7 @@ namespace ExternalQuestTracker
             }
             this.listBox_Charlist.BeginUpdate();
             i = 0;
-            while (i < num)
+            while (i < profileCount)
             {
                 this.listBox_Charlist.Items.Add(this.basicCP[i]);
                 // Preselects the character that is already open, so reopening the picker keeps it
@@ -337,14 +337,14 @@ namespace ExternalQuestTracker
             {
                 return;
             }
-            string cPDBfilepath = this.basicCP[this.listBox_Charlist.SelectedIndex].CPDBfilepath;
-            string[] array = cPDBfilepath.Split(new char[]
+            string selectedProfilePath = this.basicCP[this.listBox_Charlist.SelectedIndex].CPDBfilepath;
+            string[] pathParts = selectedProfilePath.Split(new char[]
 			{
 				'\\', '/'
 			});
             // Only the last segment after a backslash or slash is stored, e.g. "...\CPDB\Foo.xml"
             // or Mono's "...\CPDB\/Foo.xml" gives "Foo.xml".
-            string currentCPDBfilename = array[array.Length - 1];
+            string currentCPDBfilename = pathParts[pathParts.Length - 1];
             Ruler.gatt.currentCPDBfilename = currentCPDBfilename;
             LogIO.accessCPDB.readBasicCP(Ruler.gatt.currentCPDBfilename);
             this.pointer.openRecentActivity(Ruler.gatt.currentCharName);
@@ -380,25 +380,25 @@ namespace ExternalQuestTracker
             {
                 // The companion name comes from the profile path, e.g. "Foo.xml" gives
                 // "Foo_ract.xml" and the backup "Foo_ract.xml.bak".
-                string sourceFileName = this.basicCP[this.listBox_Charlist.SelectedIndex].CPDBfilepath.Replace(".xml", "_ract.xml");
-                string text = this.basicCP[this.listBox_Charlist.SelectedIndex].CPDBfilepath.Replace(".xml", "_ract.xml.bak");
+                string ractFilePath = this.basicCP[this.listBox_Charlist.SelectedIndex].CPDBfilepath.Replace(".xml", "_ract.xml");
+                string ractBackupPath = this.basicCP[this.listBox_Charlist.SelectedIndex].CPDBfilepath.Replace(".xml", "_ract.xml.bak");
                 // File.Move throws if the target exists, so any earlier backup is removed first;
                 // File.Delete does nothing when the file is missing.
-                File.Delete(text);
+                File.Delete(ractBackupPath);
                 // A profile may have no activity file, and a failed move here must not stop the
                 // profile itself from being backed up.
                 try
                 {
-                    File.Move(sourceFileName, text);
+                    File.Move(ractFilePath, ractBackupPath);
                 }
                 catch
                 {
                 }
                 // "Foo.xml.bak" no longer has the .xml extension, so the reload below drops it
                 // from the list.
-                string text2 = this.basicCP[this.listBox_Charlist.SelectedIndex].CPDBfilepath + ".bak";
-                File.Delete(text2);
-                File.Move(this.basicCP[this.listBox_Charlist.SelectedIndex].CPDBfilepath, text2);
+                string profileBackupPath = this.basicCP[this.listBox_Charlist.SelectedIndex].CPDBfilepath + ".bak";
+                File.Delete(profileBackupPath);
+                File.Move(this.basicCP[this.listBox_Charlist.SelectedIndex].CPDBfilepath, profileBackupPath);
                 // SelectedIndex still points at the removed profile here because the list is only
                 // rebuilt on the next line.
                 Ruler.sayTextBox.inputSystemMessageFromOutside("キャラクタープロファイル デリート: " + this.basicCP[this.listBox_Charlist.SelectedIndex].CPDBfilepath);
