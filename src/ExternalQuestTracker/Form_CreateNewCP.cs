@@ -26,7 +26,7 @@ namespace ExternalQuestTracker
             InitializeComponent();
         }
 
-        private void button_calcel_Click(object sender, EventArgs e)
+        private void button_cancel_Click(object sender, EventArgs e)
         {
             this.pointer.havemakenewCPwin = false;
             Dispose();
@@ -64,10 +64,10 @@ namespace ExternalQuestTracker
             
             charName_English = this.textBox_CharName.Text;
             charName_Japanese = this.textBox_JCharName.Text;
-            bool IfWriteDate = false;
+            bool isInputComplete = false;
 
             // Runs exactly once; it exists so each check can break out. Every break skips
-            // IfWriteDate = true and ends at the missing-input message.
+            // isInputComplete = true and ends at the missing-input message.
             for (int i = 0; i < 1; i++)
             {
                 // One or more ASCII letters or digits only. The name later becomes a file name, so
@@ -249,9 +249,9 @@ namespace ExternalQuestTracker
                 }
                 if (class_English == string.Empty)
                 { break; }
-                IfWriteDate = true;
+                isInputComplete = true;
             }
-            if (IfWriteDate == false)
+            if (isInputComplete == false)
             {
                 MessageBox.Show("入力が不足しています", "全部うめてね", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -475,7 +475,7 @@ namespace ExternalQuestTracker
         private System.Windows.Forms.RadioButton radioButton_class1;
         private System.Windows.Forms.RadioButton radioButton_class0;
         private System.Windows.Forms.Button button_goahead;
-        private System.Windows.Forms.Button button_calcel;
+        private System.Windows.Forms.Button button_cancel;
         private System.Windows.Forms.RadioButton radioButton_race_monster;
         private System.Windows.Forms.ToolTip toolTip_CharName;
         private System.Windows.Forms.ToolTip toolTip_JCharName;
@@ -520,7 +520,7 @@ namespace ExternalQuestTracker
             this.radioButton_class1 = new System.Windows.Forms.RadioButton();
             this.radioButton_class0 = new System.Windows.Forms.RadioButton();
             this.button_goahead = new System.Windows.Forms.Button();
-            this.button_calcel = new System.Windows.Forms.Button();
+            this.button_cancel = new System.Windows.Forms.Button();
             this.toolTip_CharName = new System.Windows.Forms.ToolTip(this.components);
             this.toolTip_JCharName = new System.Windows.Forms.ToolTip(this.components);
             this.groupBox_race.SuspendLayout();
@@ -835,16 +835,16 @@ namespace ExternalQuestTracker
             this.button_goahead.UseVisualStyleBackColor = true;
             this.button_goahead.Click += new System.EventHandler(this.button_goahead_Click);
             // 
-            // button_calcel
+            // button_cancel
             // 
-            this.button_calcel.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.button_calcel.Location = new System.Drawing.Point(96, 407);
-            this.button_calcel.Name = "button_calcel";
-            this.button_calcel.Size = new System.Drawing.Size(75, 27);
-            this.button_calcel.TabIndex = 13;
-            this.button_calcel.Text = "キャンセル";
-            this.button_calcel.UseVisualStyleBackColor = true;
-            this.button_calcel.Click += new System.EventHandler(this.button_calcel_Click);
+            this.button_cancel.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.button_cancel.Location = new System.Drawing.Point(96, 407);
+            this.button_cancel.Name = "button_cancel";
+            this.button_cancel.Size = new System.Drawing.Size(75, 27);
+            this.button_cancel.TabIndex = 13;
+            this.button_cancel.Text = "キャンセル";
+            this.button_cancel.UseVisualStyleBackColor = true;
+            this.button_cancel.Click += new System.EventHandler(this.button_cancel_Click);
             // 
             // toolTip_CharName
             // 
@@ -866,7 +866,7 @@ namespace ExternalQuestTracker
             this.BackColor = System.Drawing.Color.MidnightBlue;
             this.ClientSize = new System.Drawing.Size(183, 462);
             this.ControlBox = false;
-            this.Controls.Add(this.button_calcel);
+            this.Controls.Add(this.button_cancel);
             this.Controls.Add(this.button_goahead);
             this.Controls.Add(this.groupBox_class);
             this.Controls.Add(this.groupBox_gender);
