@@ -31,14 +31,14 @@ namespace ExternalQuestTracker
                                 // if it's not commented out
                                 if (!readLine.Contains("//"))
                                 {
-                                    string[] bufferfromLog = readLine.Split(new char[] { '\t' });
-                                    // A line without a tab makes bufferfromLog[1] throw. The catch
+                                    string[] bufferfromNDB = readLine.Split(new char[] { '\t' });
+                                    // A line without a tab makes bufferfromNDB[1] throw. The catch
                                     // then drops the rest of that file and moves on to the next
                                     // one.
-                                    if (bufferfromLog[0] == line)
+                                    if (bufferfromNDB[0] == line)
                                     {
                                         //finally we have something.
-                                        return bufferfromLog[1];
+                                        return bufferfromNDB[1];
                                     }
                                 }
                             }

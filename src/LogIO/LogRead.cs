@@ -44,7 +44,7 @@ namespace LogIO
         /// Set by a "Completed:" header; it is kept between calls, so a quest name line that
         /// arrives in the next call is still taken as completed. LogIOMain clears it as it starts.
         /// </summary>
-        static bool flagthreePointsLogDisc;
+        static bool flagCompletedHeader;
 
         /// <summary>
         /// Indexed by the readtextDiscriminater return value, so entry N labels code N in the debug
@@ -86,17 +86,17 @@ namespace LogIO
 
                 // Set by a "Completed:" header so that the next line is taken as the completed
                 // quest's name.
-                flagthreePointsLogDisc = false;
+                flagCompletedHeader = false;
 
                 while ((buff = LogSR.ReadLine()) != null)
                 {
 
                     // The line after a header skips classification entirely, even if it looks like
                     // a say or a new quest.
-                    if (flagthreePointsLogDisc)
+                    if (flagCompletedHeader)
                     {
                         CommonLib.debuglog(buff + " ***QUEST COMPLETED***", "main");
-                        flagthreePointsLogDisc = false;
+                        flagCompletedHeader = false;
 
                         // Failed or empty lookups leave the flag cleared, so an unmatched name is
                         // dropped rather than retried.
@@ -126,7 +126,7 @@ namespace LogIO
 
                             if (ret == ISCOMPQUESTHEADER)
                             {
-                                flagthreePointsLogDisc = true;
+                                flagCompletedHeader = true;
                             }
 
                             if (ret == ISSAY)
@@ -243,10 +243,10 @@ namespace LogIO
             while ((buff = LogSR.ReadLine()) != null)
             {
 
-                if (flagthreePointsLogDisc)
+                if (flagCompletedHeader)
                 {
                     CommonLib.debuglog(buff + " ***QUEST COMPLETED***", "main");
-                    flagthreePointsLogDisc = false;
+                    flagCompletedHeader = false;
 
                     string[] cQDBquery = treatQuest.searchQDBbyLine(ISCOMPQUEST, buff);
                     if (cQDBquery != null && !String.IsNullOrEmpty(cQDBquery[0]))
@@ -273,7 +273,7 @@ namespace LogIO
 
                         if (ret == ISCOMPQUESTHEADER)
                         {
-                            flagthreePointsLogDisc = true;
+                            flagCompletedHeader = true;
                         }
 
                         if (ret == ISSAY)

@@ -22,10 +22,10 @@ namespace LogIO
         internal static bool makenewCP(string CPDBfilename, string charactorProf)
         {
             string CPfilepath = Application.StartupPath + "\\CPDB\\" + CPDBfilename;
-            string[] charactorProf4 = charactorProf.Split('#');
+            string[] profileFields = charactorProf.Split('#');
             // The fields are user text, so markup characters are escaped before they go in as XML.
-            for (int i = 0; i < charactorProf4.Length; i++)
-                charactorProf4[i] = System.Security.SecurityElement.Escape(charactorProf4[i]);
+            for (int i = 0; i < profileFields.Length; i++)
+                profileFields[i] = System.Security.SecurityElement.Escape(profileFields[i]);
 
             XmlDocument xmlDoc = new XmlDocument();
 
@@ -40,7 +40,7 @@ namespace LogIO
 
             // Create and insert a new element that is a root's child.
             // the child.
-            root.InnerXml = "<CharName>" + charactorProf4[0] + "</CharName><JCharName>" + charactorProf4[1] + "</JCharName><CharClass>" + charactorProf4[2] + "</CharClass><JCharClass>" + charactorProf4[3] + "</JCharClass><CharRace>" + charactorProf4[4] + "</CharRace><JCharRace>" + charactorProf4[5] + "</JCharRace><Gender>" + charactorProf4[6] + "</Gender><JGender>" + charactorProf4[7] +"</JGender>";
+            root.InnerXml = "<CharName>" + profileFields[0] + "</CharName><JCharName>" + profileFields[1] + "</JCharName><CharClass>" + profileFields[2] + "</CharClass><JCharClass>" + profileFields[3] + "</JCharClass><CharRace>" + profileFields[4] + "</CharRace><JCharRace>" + profileFields[5] + "</JCharRace><Gender>" + profileFields[6] + "</Gender><JGender>" + profileFields[7] +"</JGender>";
             xmlDoc.AppendChild(root);
 
             // Save the XML document to the file
@@ -400,8 +400,8 @@ namespace LogIO
             xmlDoc.Load(CPDBfilepath);
             XPathNavigator myNavi = xmlDoc.CreateNavigator();
             XPathNodeIterator myNaviIterator;
-            string dateattemptt = string.Empty;
-            string datefinisht = string.Empty;
+            string attemptDate = string.Empty;
+            string finishDate = string.Empty;
             bool LocationFlag = false;
 
             //check if Location ID matches
@@ -458,17 +458,17 @@ namespace LogIO
             if (QuestNameEntryMatch)
             {
                 myNavi.MoveToNext("DateAttempt", ""); 
-                dateattemptt = myNavi.Value;
+                attemptDate = myNavi.Value;
                 // DateFinish follows DateAttempt, so it is searched forward from there.
                 myNavi.MoveToNext("DateFinish",""); 
-                datefinisht = myNavi.Value;
+                finishDate = myNavi.Value;
             }
             else
             {
                 return null;
             }
 
-            return dateattemptt + "," + datefinisht;
+            return attemptDate + "," + finishDate;
         }
 
         /// <summary>
@@ -640,7 +640,7 @@ namespace LogIO
             Array.Sort(fileEntries);
             string workfile = "work_" + CPDBfilename;
             string cpdbfile = Application.StartupPath + "\\CPDB\\" + CPDBfilename;
-            string workth = Application.StartupPath + "\\CPDB\\" + workfile;
+            string workfilepath = Application.StartupPath + "\\CPDB\\" + workfile;
             // The work file starts with the character fields held in Ruler.gatt, not the ones
             // stored in the old file.
             if (!makenewCP(workfile, Ruler.gatt.currentCharName + "#" + Ruler.gatt.currentJCharName + "#" + Ruler.gatt.currentCharClass + "#" + Ruler.gatt.currentJCharClass + "#" + Ruler.gatt.currentRace + "#" + Ruler.gatt.currentJRace + "#" + Ruler.gatt.currentGender + "#" +Ruler.gatt.currentJGender)) return false;
@@ -706,7 +706,7 @@ namespace LogIO
                                 // Quest status and dates are read from the old profile; chain,
                                 // location and names come from the QDB entry.
                                 string CPDBdateInfo = findonlyCPdateinfo(cpdbfile, QDBChainName, "", "", "", QDBQName, "", QDBLocID);
-                                string[] dateVerbose = CPDBdateInfo.Split(',');
+                                string[] CPDBdates = CPDBdateInfo.Split(',');
                                 CommonLib.debuglog("++ CPDB status found", "reconstructCPDBbyQDB");
                                 string[] QuestArray = accessQDB.findQDBContentsByLocationAndQName(StrQDBfilepath, QDBLocID, QDBQName, "0");
                                 // null: the QDB holds no such quest for this class and race.
@@ -714,7 +714,7 @@ namespace LogIO
                                 string[] StrQContents = QuestArray[0].Split('#');
                                 // Indices follow the QDB '#' layout: 16 chain, 17 J chain, 18
                                 // sublocation, 19 numAdvance, 21 QName, 22 QJName, 24 location id.
-                                findandmakeCPqueststatusForReconstruction(workth, StrQContents[16], StrQContents[17], StrQContents[18], StrQContents[19], StrQContents[21], StrQContents[22], StrQContents[24], CPDBStatus, "true", true, dateVerbose[0], dateVerbose[1]);
+                                findandmakeCPqueststatusForReconstruction(workfilepath, StrQContents[16], StrQContents[17], StrQContents[18], StrQContents[19], StrQContents[21], StrQContents[22], StrQContents[24], CPDBStatus, "true", true, CPDBdates[0], CPDBdates[1]);
                                 CommonLib.debuglog("++ writing to tmpCPDB", "reconstructCPDBbyQDB");
                             }
                         }
@@ -731,7 +731,7 @@ namespace LogIO
             // The old profile has already been moved, so this frees the name for the work file to
             // take its place.
             File.Delete(cpdbfile);
-            File.Move(workth, cpdbfile);
+            File.Move(workfilepath, cpdbfile);
             CommonLib.debuglog("******Reconstruction finished*****", "reconstructCPDBbyQDB");
             return true;
         }

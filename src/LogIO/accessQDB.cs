@@ -380,9 +380,9 @@ namespace LogIO
                 tempQname = nodesit.Current.Value; // ノード上の値を文字列型の変数に一時格納
                 // An empty unclearQName gives IndexOf 0 for every name, so every quest that passes
                 // the filters matches until the cap.
-                int ristrycount = tempQname.IndexOf(unclearQName, System.StringComparison.OrdinalIgnoreCase); // 未確定クエスト名に一致してないか確認
+                int matchIndex = tempQname.IndexOf(unclearQName, System.StringComparison.OrdinalIgnoreCase); // 未確定クエスト名に一致してないか確認
 
-                if (ristrycount >= 0) // 問い合わせの未確定クエスト名が含まれているか。
+                if (matchIndex >= 0) // 問い合わせの未確定クエスト名が含まれているか。
                 {
                     if (nodesit.Current.GetAttribute("race", "") != string.Empty && nodesit.Current.GetAttribute("race", "") != Ruler.gatt.currentRace)
                     {

@@ -270,22 +270,22 @@ namespace LogIO
 
                 else if (fromDB[j].Contains("<NAME>"))
                 {
-                    string npcName = string.Empty;
+                    string pcName = string.Empty;
 
                     // Cuts from the end until no '!' or '?' is left, so "Bob!" gives "Bob". If the
                     // word starts with one of them, the last try, one character long, is kept
                     // anyway.
                     for (int l = fromLog[k].Length; l > 0; l--)
                     {
-                        npcName = fromLog[k].Substring(0, l);
+                        pcName = fromLog[k].Substring(0, l);
 
-                        if (!npcName.Contains("!") && !npcName.Contains("?"))
+                        if (!pcName.Contains("!") && !pcName.Contains("?"))
                         {
                             break;
                         }
                     }
 
-                    Identifier[NAMETAGNUMBER] = npcName;
+                    Identifier[NAMETAGNUMBER] = pcName;
                     ++j;
                 }
                 else

@@ -31,8 +31,8 @@ namespace LogIO
 
                 // The quoted text is taken between the first and last '' pair; the log line must
                 // hold both, or Substring throws.
-                string pattern = readSay.Substring(s + 2, f - s - 2);
-                string txtSay = foundline + "," + npcName + "," + pattern;
+                string quotedText = readSay.Substring(s + 2, f - s - 2);
+                string txtSay = foundline + "," + npcName + "," + quotedText;
 
                 return txtSay;
             }
