@@ -71,7 +71,7 @@ namespace LogIO
             LogSR.Close();
         }
 
-        // Rum LogRead Point of View.
+        // Run LogRead Point of View.
         internal static void LogIOMain(Ruler pointer)
         {
             // Reads the whole log from the start in one pass, so every line already in the file is
@@ -187,7 +187,7 @@ namespace LogIO
 
                             if (ret == ISFAILQUEST)
                             {
-                                // "Failed: is 7letters.
+                                // "Failed: " is 8 letters.
                                 string alertFailRemoved = buff.Remove(0, 8);
                                 string[] failDBresult = treatQuest.searchQDBbyUnclearQName(alertFailRemoved);
                                 // An empty first entry means the QDB does not know the quest.
@@ -328,7 +328,7 @@ namespace LogIO
 
                         if (ret == ISFAILQUEST)
                         {
-                            // "Failed: is 7letters.
+                            // "Failed: " is 8 letters.
                             string alertFailRemoved = buff.Remove(0, 8);
                             string[] failDBresult = treatQuest.searchQDBbyUnclearQName(alertFailRemoved);
                             // This branch also skips an empty first result before splitting it.

@@ -131,7 +131,7 @@ namespace LogIO
         static bool compareDBline(string[] fromLog, string[] fromDB)
         {
             int i = 0, j = 0, iCorrect = 0;
-            //  start from the first word after "Said".
+            //  start from the first word after "says".
             while (fromLog[i] != "says")
             {
                 ++i;
@@ -245,7 +245,7 @@ namespace LogIO
         {
             int i = 0, j = 0;
             string[] Identifier = new string[MAXTAGNUMBER];
-            //  start from the first word after "Said".
+            //  start from the first word after "says".
             while (fromLog[i] != "says")
             {
                 ++i;
